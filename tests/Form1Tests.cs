@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using MathNet.Numerics.LinearAlgebra;
 using MathNet.Numerics.Providers.LinearAlgebra;
-using ParallComp_1;
 using Xunit;
 
 // The forms and Math.NET's provider settings are shared by the whole process.
@@ -24,12 +23,12 @@ namespace ParallComp_1.Tests
 
         static void Click(Form1 form, string button) => Field<Button>(form, button).PerformClick();
 
-        // A shown form, as Program.Main opens it, after "Сгенерировать" at the given size.
-        static Form1 Generated(int size = Size, bool multithreaded = false)
+        // A shown form, as Program.Main opens it, after "Сгенерировать" at size 6.
+        static Form1 Generated(bool multithreaded = false)
         {
             var form = new Form1();
             form.Show();
-            Field<NumericUpDown>(form, "numericUpDown_MatrixDemension").Value = size;
+            Field<NumericUpDown>(form, "numericUpDown_MatrixDemension").Value = Size;
             Field<CheckBox>(form, "checkBox_Thread").Checked = multithreaded;
             Click(form, "button1");
             return form;
@@ -122,40 +121,20 @@ namespace ParallComp_1.Tests
             AssertOneTimeLine(form);
         }
 
-        [Fact]
-        public void MathNumericsLeavesTheProductAndRunsSingleThreadedUnlessTicked()
-        {
-            MathNet.Numerics.Control.UseMultiThreading();
-            var form = Generated();
-            Click(form, "buttonMathNet");
-            AssertProduct(Product(form), Field<Matrix<double>>(form, "mathMatrixC").At);
-            AssertOneTimeLine(form);
-            Assert.Equal(1, MathNet.Numerics.Control.MaxDegreeOfParallelism);
-        }
-
-        [Fact]
-        public void MklLeavesTheProductAndKeepsTheThreadsWhenTicked()
+        [Theory]
+        [InlineData("buttonMathNet", "", false)]
+        [InlineData("buttonMKL", "MKL", true)]
+        [InlineData("buttonOpenBLAS", "OpenBLAS", false)]
+        public void MathNetButtonLeavesTheProductOnItsProviderSingleThreadedUnlessTicked(string button, string provider, bool multithreaded)
         {
             MathNet.Numerics.Control.UseMultiThreading();
             int threads = MathNet.Numerics.Control.MaxDegreeOfParallelism;
-            var form = Generated(multithreaded: true);
-            Click(form, "buttonMKL");
+            var form = Generated(multithreaded);
+            Click(form, button);
             AssertProduct(Product(form), Field<Matrix<double>>(form, "mathMatrixC").At);
             AssertOneTimeLine(form);
-            Assert.Contains("MKL", LinearAlgebraControl.Provider.ToString());
-            Assert.Equal(threads, MathNet.Numerics.Control.MaxDegreeOfParallelism);
-        }
-
-        [Fact]
-        public void OpenBlasLeavesTheProductAndRunsSingleThreadedUnlessTicked()
-        {
-            MathNet.Numerics.Control.UseMultiThreading();
-            var form = Generated();
-            Click(form, "buttonOpenBLAS");
-            AssertProduct(Product(form), Field<Matrix<double>>(form, "mathMatrixC").At);
-            AssertOneTimeLine(form);
-            Assert.Contains("OpenBLAS", LinearAlgebraControl.Provider.ToString());
-            Assert.Equal(1, MathNet.Numerics.Control.MaxDegreeOfParallelism);
+            Assert.Contains(provider, LinearAlgebraControl.Provider.ToString());
+            Assert.Equal(multithreaded ? threads : 1, MathNet.Numerics.Control.MaxDegreeOfParallelism);
         }
     }
 }
