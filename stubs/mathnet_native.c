@@ -41,15 +41,6 @@ void set_max_threads(int num_threads)
     openblas_set_num_threads(num_threads);
 }
 
-/* MKL's numerical consistency and vector math modes have no counterpart here. */
-void set_consistency_mode(int mode)
-{
-}
-
-void set_vml_mode(unsigned int mode)
-{
-}
-
 /* c = alpha*op(x)*op(y) + beta*c on column-major arrays, op(x) m×k and op(y) k×n; transA and
  * transB carry CBLAS's values (111 no transpose, 112 transpose, 113 conjugate transpose). */
 void d_matrix_multiply(int transA, int transB, int m, int n, int k, double alpha,
