@@ -164,13 +164,14 @@ namespace ParallComp_1
             method1_sw.Start();
             myMatrixC = new double[matrixDemension, matrixDemension];
 
-            // Row y of the flat B becomes column y of B, so the inner product below walks both
-            // arrays with stride 1.
+            // Row y of the transposed copy is column y of B, so the inner product below walks
+            // both arrays with stride 1. The shared flat B stays as it is for the other methods.
+            double[] transposedB = new double[matrixDemension * matrixDemension];
             Parallel.For(0, matrixDemension, y =>
             {
                 for (int i = 0; i < matrixDemension; i++)
                 {
-                    myOneDemMatrixB[y * matrixDemension + i] = mathMatrixB[i, y];
+                    transposedB[y * matrixDemension + i] = mathMatrixB[i, y];
                 }
             });
 
@@ -185,7 +186,7 @@ namespace ParallComp_1
                     for (int k = 0; k < matrixDemension; k++)
                     {
                         // B is read transposed here: element (k, j) sits at j*n+k.
-                        myMatrixC[i, j] += myOneDemMatrixA[i * matrixDemension + k] * myOneDemMatrixB[j * matrixDemension + k];
+                        myMatrixC[i, j] += myOneDemMatrixA[i * matrixDemension + k] * transposedB[j * matrixDemension + k];
                     }
                 }
             });
@@ -243,13 +244,14 @@ namespace ParallComp_1
             method1_sw.Start();
             myMatrixC = new double[matrixDemension, matrixDemension];
 
+            double[] transposedB = new double[matrixDemension * matrixDemension];
             for (int y = 0; y < matrixDemension; y++)
             {
                 for (int i = 0; i < matrixDemension; i++)
                 {
                     // The transposed copy is built inside the timing, so its cost counts toward
                     // this method.
-                    myOneDemMatrixB[y * matrixDemension + i] = mathMatrixB[i, y];
+                    transposedB[y * matrixDemension + i] = mathMatrixB[i, y];
                 }
             }
 
@@ -262,7 +264,7 @@ namespace ParallComp_1
                     int zero_stlb = j * matrixDemension;
                     for (int k = 0; k < matrixDemension; k++)
                     {
-                        myMatrixC[i, j] += myOneDemMatrixA[i * matrixDemension + k] * myOneDemMatrixB[j * matrixDemension + k];
+                        myMatrixC[i, j] += myOneDemMatrixA[i * matrixDemension + k] * transposedB[j * matrixDemension + k];
                     }
                 }
             }
@@ -342,6 +344,11 @@ namespace ParallComp_1
             //Если не выбрали чекбокст многопоточности
             if (!checkBox_Thread.Checked)
                 MathNet.Numerics.Control.UseSingleThread();
+            else
+                MathNet.Numerics.Control.UseMultiThreading();
+            // A native provider chosen by the MKL or OpenBLAS button stays global, so the default
+            // one is chosen again here.
+            MathNet.Numerics.Control.UseDefaultProviders();
             // The result goes into the preallocated mathMatrixC instead of a new matrix, so result
             // allocation is not timed.
             mathMatrixA.Multiply(mathMatrixB, mathMatrixC);
@@ -359,8 +366,10 @@ namespace ParallComp_1
             //Если не выбрали чекбокст многопоточности
             if (!checkBox_Thread.Checked)
                 MathNet.Numerics.Control.UseSingleThread();
-            // Choosing a native provider changes the library's global state. Later Math.Numerics
-            // runs keep using it.
+            else
+                MathNet.Numerics.Control.UseMultiThreading();
+            // Choosing a native provider changes the library's global state until another
+            // Math.NET button chooses again.
             MathNet.Numerics.Control.UseNativeMKL();
             mathMatrixA.Multiply(mathMatrixB, mathMatrixC);
             method_sw.Stop();
@@ -375,8 +384,9 @@ namespace ParallComp_1
             //Если не выбрали чекбокст многопоточности
             if (!checkBox_Thread.Checked)
                 MathNet.Numerics.Control.UseSingleThread();
-            // Same global provider switch as above, here to OpenBLAS. It stays active for
-            // subsequent runs.
+            else
+                MathNet.Numerics.Control.UseMultiThreading();
+            // Same global provider switch as above, here to OpenBLAS.
             MathNet.Numerics.Control.UseNativeOpenBLAS();
             mathMatrixA.Multiply(mathMatrixB, mathMatrixC);
             method_sw.Stop();

@@ -136,5 +136,25 @@ namespace ParallComp_1.Tests
             Assert.Contains(provider, LinearAlgebraControl.Provider.ToString());
             Assert.Equal(multithreaded ? threads : 1, MathNet.Numerics.Control.MaxDegreeOfParallelism);
         }
+
+        // Each button sets the threading and the provider itself, whatever an unticked OpenBLAS run
+        // left in Math.NET's global state; Math.Numerics goes back to Math.NET's default provider.
+        [Theory]
+        [InlineData("buttonMathNet", null)]
+        [InlineData("buttonMKL", "MKL")]
+        [InlineData("buttonOpenBLAS", "OpenBLAS")]
+        public void TickedRunAfterAnUntickedOpenBLASRunIsMultithreadedOnItsOwnProvider(string button, string provider)
+        {
+            MathNet.Numerics.Control.UseMultiThreading();
+            int threads = MathNet.Numerics.Control.MaxDegreeOfParallelism;
+            MathNet.Numerics.Control.UseDefaultProviders();
+            provider = provider ?? LinearAlgebraControl.Provider.ToString();
+            var form = Generated();
+            Click(form, "buttonOpenBLAS");
+            Field<CheckBox>(form, "checkBox_Thread").Checked = true;
+            Click(form, button);
+            Assert.Contains(provider, LinearAlgebraControl.Provider.ToString());
+            Assert.Equal(threads, MathNet.Numerics.Control.MaxDegreeOfParallelism);
+        }
     }
 }
