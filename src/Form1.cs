@@ -195,7 +195,7 @@ namespace ParallComp_1
         }
 
         //Последовательный режим, однопоточное(обычное) перемножение матриц
-        private void ButtonMethodSpow_Click(object sender, EventArgs e)
+        private void ButtonMethodSlow_Click(object sender, EventArgs e)
         {
             Stopwatch method2_sw = new Stopwatch();
             method2_sw.Start();

@@ -116,7 +116,7 @@ namespace ParallComp_1
             this.buttonMethodSlow.TabIndex = 11;
             this.buttonMethodSlow.Text = "Метод 1";
             this.buttonMethodSlow.UseVisualStyleBackColor = true;
-            this.buttonMethodSlow.Click += new System.EventHandler(this.ButtonMethodSpow_Click);
+            this.buttonMethodSlow.Click += new System.EventHandler(this.ButtonMethodSlow_Click);
             // 
             // buttonOneThMet1
             // 
