@@ -181,8 +181,6 @@ namespace ParallComp_1
             {
                 for (int j = 0; j < matrixDemension; j++)
                 {
-                    int zero_str = i * matrixDemension;
-                    int zero_stlb = j * matrixDemension;
                     for (int k = 0; k < matrixDemension; k++)
                     {
                         // B is read transposed here: element (k, j) sits at j*n+k.
@@ -260,8 +258,6 @@ namespace ParallComp_1
             {
                 for (int j = 0; j < matrixDemension; j++)
                 {
-                    int zero_str = i * matrixDemension;
-                    int zero_stlb = j * matrixDemension;
                     for (int k = 0; k < matrixDemension; k++)
                     {
                         myMatrixC[i, j] += myOneDemMatrixA[i * matrixDemension + k] * transposedB[j * matrixDemension + k];
