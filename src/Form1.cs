@@ -113,8 +113,8 @@ namespace ParallComp_1
         //Паралельный, строка на столбец
         private void ButtonMetodParall_Click(object sender, EventArgs e)
         {
-            Stopwatch method1_sw = new Stopwatch();
-            method1_sw.Start();
+            Stopwatch sw = new Stopwatch();
+            sw.Start();
             myMatrixC = new double[matrixDemension, matrixDemension];
             // Each iteration writes only row y of the result, so the threads never write the same
             // cell.
@@ -129,16 +129,16 @@ namespace ParallComp_1
                     }
                 }
             });
-            method1_sw.Stop();
-            textBox1.Text += String.Format("Время выполнения {0} мс", method1_sw.ElapsedMilliseconds) + Environment.NewLine;
+            sw.Stop();
+            textBox1.Text += String.Format("Время выполнения {0} мс", sw.ElapsedMilliseconds) + Environment.NewLine;
 
         }
 
         //Паралельный, строка на строку 
         private void ButtonMetodParall2_Click(object sender, EventArgs e)
         {
-            Stopwatch method1_sw = new Stopwatch();
-            method1_sw.Start();
+            Stopwatch sw = new Stopwatch();
+            sw.Start();
             myMatrixC = new double[matrixDemension, matrixDemension];
             // Row i is owned by one iteration, so the += needs no locking.
             Parallel.For(0, matrixDemension, i =>
@@ -151,8 +151,8 @@ namespace ParallComp_1
                     }
                 }
             });
-            method1_sw.Stop();
-            textBox1.Text += String.Format("Время выполнения {0} мс", method1_sw.ElapsedMilliseconds) + Environment.NewLine;
+            sw.Stop();
+            textBox1.Text += String.Format("Время выполнения {0} мс", sw.ElapsedMilliseconds) + Environment.NewLine;
         }
 
         //Метод3:
@@ -160,8 +160,8 @@ namespace ParallComp_1
         //Параллельно, строка на строку
         private void ButtonMethodParall3_Click(object sender, EventArgs e)
         {
-            Stopwatch method1_sw = new Stopwatch();
-            method1_sw.Start();
+            Stopwatch sw = new Stopwatch();
+            sw.Start();
             myMatrixC = new double[matrixDemension, matrixDemension];
 
             // Row y of the transposed copy is column y of B, so the inner product below walks
@@ -188,15 +188,15 @@ namespace ParallComp_1
                     }
                 }
             });
-            method1_sw.Stop();
-            textBox1.Text += String.Format("Время выполнения {0} мс", method1_sw.ElapsedMilliseconds) + Environment.NewLine;
+            sw.Stop();
+            textBox1.Text += String.Format("Время выполнения {0} мс", sw.ElapsedMilliseconds) + Environment.NewLine;
         }
 
         //Последовательный режим, однопоточное(обычное) перемножение матриц
         private void ButtonMethodSlow_Click(object sender, EventArgs e)
         {
-            Stopwatch method2_sw = new Stopwatch();
-            method2_sw.Start();
+            Stopwatch sw = new Stopwatch();
+            sw.Start();
             // The new array is allocated inside the timed region, so its allocation cost is
             // included in every reported time.
             myMatrixC = new double[matrixDemension, matrixDemension];
@@ -211,14 +211,14 @@ namespace ParallComp_1
                 }
             }
 
-            method2_sw.Stop();
-            textBox1.Text += String.Format("Время выполнения {0} мс", method2_sw.ElapsedMilliseconds) + Environment.NewLine;
+            sw.Stop();
+            textBox1.Text += String.Format("Время выполнения {0} мс", sw.ElapsedMilliseconds) + Environment.NewLine;
         }
         //1.	Однопоточный, строка*столбец, одномерные массивы
         private void ButtonOneThMet1_Click(object sender, EventArgs e)
         {
-            Stopwatch method2_sw = new Stopwatch();
-            method2_sw.Start();
+            Stopwatch sw = new Stopwatch();
+            sw.Start();
             myMatrixC = new double[matrixDemension, matrixDemension];
 
             for (int i = 0; i < matrixDemension; i++)
@@ -231,15 +231,15 @@ namespace ParallComp_1
                     }
                 }
             }
-            method2_sw.Stop();
-            textBox1.Text += String.Format("Время выполнения {0} мс", method2_sw.ElapsedMilliseconds) + Environment.NewLine;
+            sw.Stop();
+            textBox1.Text += String.Format("Время выполнения {0} мс", sw.ElapsedMilliseconds) + Environment.NewLine;
         }
         //2.	Однопоточный, строка*строка, одномерные массивы
         private void ButtonOneThMet2_Click(object sender, EventArgs e)
         {
 
-            Stopwatch method1_sw = new Stopwatch();
-            method1_sw.Start();
+            Stopwatch sw = new Stopwatch();
+            sw.Start();
             myMatrixC = new double[matrixDemension, matrixDemension];
 
             double[] transposedB = new double[matrixDemension * matrixDemension];
@@ -265,8 +265,8 @@ namespace ParallComp_1
                 }
             }
 
-            method1_sw.Stop();
-            textBox1.Text += String.Format("Время выполнения {0} мс", method1_sw.ElapsedMilliseconds) + Environment.NewLine;
+            sw.Stop();
+            textBox1.Text += String.Format("Время выполнения {0} мс", sw.ElapsedMilliseconds) + Environment.NewLine;
         }
 
         //3.	Однопоточный, быстрое умножение, метод Шварца
@@ -335,8 +335,8 @@ namespace ParallComp_1
         //4.	Математические библиотеки, однопоточный, умножение Math.Numerics
         private void ButtonMathNet_Click(object sender, EventArgs e)
         {
-            Stopwatch method4_sw = new Stopwatch();
-            method4_sw.Start();
+            Stopwatch sw = new Stopwatch();
+            sw.Start();
             //Если не выбрали чекбокст многопоточности
             if (!checkBox_Thread.Checked)
                 MathNet.Numerics.Control.UseSingleThread();
@@ -348,8 +348,8 @@ namespace ParallComp_1
             // The result goes into the preallocated mathMatrixC instead of a new matrix, so result
             // allocation is not timed.
             mathMatrixA.Multiply(mathMatrixB, mathMatrixC);
-            method4_sw.Stop();
-            textBox1.Text += String.Format("Время выполнения {0} мс", method4_sw.ElapsedMilliseconds) + Environment.NewLine;
+            sw.Stop();
+            textBox1.Text += String.Format("Время выполнения {0} мс", sw.ElapsedMilliseconds) + Environment.NewLine;
         }
 
 
@@ -357,8 +357,8 @@ namespace ParallComp_1
         //5.math.numerics + MKL
         private void ButtonMKL_Click(object sender, EventArgs e)
         {
-            Stopwatch method_sw = new Stopwatch();
-            method_sw.Start();
+            Stopwatch sw = new Stopwatch();
+            sw.Start();
             //Если не выбрали чекбокст многопоточности
             if (!checkBox_Thread.Checked)
                 MathNet.Numerics.Control.UseSingleThread();
@@ -368,15 +368,15 @@ namespace ParallComp_1
             // Math.NET button chooses again.
             MathNet.Numerics.Control.UseNativeMKL();
             mathMatrixA.Multiply(mathMatrixB, mathMatrixC);
-            method_sw.Stop();
-            textBox1.Text += String.Format("Время выполнения {0} мс", method_sw.ElapsedMilliseconds) + Environment.NewLine;
+            sw.Stop();
+            textBox1.Text += String.Format("Время выполнения {0} мс", sw.ElapsedMilliseconds) + Environment.NewLine;
         }
 
         //6.math.numerics + OpenBLAS
         private void ButtonOpenBLAS_Click(object sender, EventArgs e)
         {
-            Stopwatch method_sw = new Stopwatch();
-            method_sw.Start();
+            Stopwatch sw = new Stopwatch();
+            sw.Start();
             //Если не выбрали чекбокст многопоточности
             if (!checkBox_Thread.Checked)
                 MathNet.Numerics.Control.UseSingleThread();
@@ -385,8 +385,8 @@ namespace ParallComp_1
             // Same global provider switch as above, here to OpenBLAS.
             MathNet.Numerics.Control.UseNativeOpenBLAS();
             mathMatrixA.Multiply(mathMatrixB, mathMatrixC);
-            method_sw.Stop();
-            textBox1.Text += String.Format("Время выполнения {0} мс", method_sw.ElapsedMilliseconds) + Environment.NewLine;
+            sw.Stop();
+            textBox1.Text += String.Format("Время выполнения {0} мс", sw.ElapsedMilliseconds) + Environment.NewLine;
         }
 
 
