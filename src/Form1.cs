@@ -134,7 +134,7 @@ namespace ParallComp_1
 
         }
 
-        //Паралельный, строка на строку 
+        //Паралельный, строка на столбец, одномерные массивы
         private void ButtonMetodParall2_Click(object sender, EventArgs e)
         {
             Stopwatch sw = new Stopwatch();
@@ -156,7 +156,7 @@ namespace ParallComp_1
         }
 
         //Метод3:
-        //Предварительная обработка:В аэрении создается транспонированая матрица, паралельно
+        //Предварительная обработка: создается транспонированая матрица, паралельно
         //Параллельно, строка на строку
         private void ButtonMethodParall3_Click(object sender, EventArgs e)
         {
@@ -214,7 +214,7 @@ namespace ParallComp_1
             sw.Stop();
             textBox1.Text += String.Format("Время выполнения {0} мс", sw.ElapsedMilliseconds) + Environment.NewLine;
         }
-        //1.	Однопоточный, строка*столбец, одномерные массивы
+        //Однопоточный, строка*столбец, одномерные массивы
         private void ButtonOneThMet1_Click(object sender, EventArgs e)
         {
             Stopwatch sw = new Stopwatch();
@@ -234,7 +234,7 @@ namespace ParallComp_1
             sw.Stop();
             textBox1.Text += String.Format("Время выполнения {0} мс", sw.ElapsedMilliseconds) + Environment.NewLine;
         }
-        //2.	Однопоточный, строка*строка, одномерные массивы
+        //Однопоточный, строка*строка, одномерные массивы
         private void ButtonOneThMet2_Click(object sender, EventArgs e)
         {
 
@@ -269,7 +269,7 @@ namespace ParallComp_1
             textBox1.Text += String.Format("Время выполнения {0} мс", sw.ElapsedMilliseconds) + Environment.NewLine;
         }
 
-        //3.	Однопоточный, быстрое умножение, метод Шварца
+        //Однопоточный, быстрое умножение, метод Винограда-Штрассена
         private void ButtonOneThMetShar_Click(object sender, EventArgs e)
         {
             Stopwatch sw = new Stopwatch();
@@ -332,7 +332,7 @@ namespace ParallComp_1
             textBox1.Text += String.Format("Время выполнения {0} мс", sw.ElapsedMilliseconds) + Environment.NewLine;
         }
 
-        //4.	Математические библиотеки, однопоточный, умножение Math.Numerics
+        //Математические библиотеки, однопоточный, умножение MathNet.Numerics
         private void ButtonMathNet_Click(object sender, EventArgs e)
         {
             Stopwatch sw = new Stopwatch();
@@ -354,7 +354,7 @@ namespace ParallComp_1
 
 
 
-        //5.math.numerics + MKL
+        //MathNet.Numerics + MKL
         private void ButtonMKL_Click(object sender, EventArgs e)
         {
             Stopwatch sw = new Stopwatch();
@@ -372,7 +372,7 @@ namespace ParallComp_1
             textBox1.Text += String.Format("Время выполнения {0} мс", sw.ElapsedMilliseconds) + Environment.NewLine;
         }
 
-        //6.math.numerics + OpenBLAS
+        //MathNet.Numerics + OpenBLAS
         private void ButtonOpenBLAS_Click(object sender, EventArgs e)
         {
             Stopwatch sw = new Stopwatch();
@@ -395,7 +395,6 @@ namespace ParallComp_1
         //Метод 4
         private void ButtonMethodParall4_Click(object sender, EventArgs e)
         {
-            //4
             Stopwatch sw = new Stopwatch();
             sw.Start();
             myMatrixC = new double[matrixDemension, matrixDemension];
@@ -433,7 +432,6 @@ namespace ParallComp_1
                 int i = c * 2;
                 for (int j = 0; j < matrixDemension; j += 2)
                 {
-                    //Ниже записанное будет исполняться если против коллбэков на делегатах
                     int first_index = i * matrixDemension;
                     int second_index = j * matrixDemension;
                     // Each step consumes one 2×2 block from A's block row and one from B's block
